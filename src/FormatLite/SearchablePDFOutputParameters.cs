@@ -1,0 +1,53 @@
+using System;
+
+namespace IDRSNET.FormatLite
+{
+	/// <summary>
+	///  Provides members that can be used to set the Searchable PDF output attributes.
+	/// </summary>
+	public partial class SearchablePDFOutputParameters : IDisposable
+    {
+		/// <summary>
+		/// Native searchable PDF parameters object owned by this wrapper.
+		/// </summary>
+		private unsafe IDRS.FORMAT_LITE.CSearchablePDFOutputParameters*  m_pSearchablePDFOutputParameters;
+        private bool m_bIsDisposed = false;
+
+
+        /// <summary>
+        ///  Gets the pointer to the unmanaged object.
+        /// </summary>
+        internal unsafe IntPtr GetPtr()
+        {
+            // The check prevents a pointer from being handed out after disposal.
+            CheckDisposed();
+            return (IntPtr)m_pSearchablePDFOutputParameters;
+        }
+
+        protected void CheckDisposed()
+        {
+            if (m_bIsDisposed)
+                throw new ObjectDisposedException(String.Empty, String.Format("Cannot access a disposed {0}.", GetType().Name));
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // Dispose calls OnDispose; the finalizer path calls OnFinalize.
+                OnDispose();
+            }
+            else
+            {
+                OnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Finalization is suppressed after the explicit release.
+            GC.SuppressFinalize(this);
+        }
+	} // class SearchablePDFOutputParameters
+}

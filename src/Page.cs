@@ -1,0 +1,66 @@
+using System;
+using IDRSNET.Common.Exceptions;
+using System.Runtime.InteropServices;
+using System.Security.Permissions;
+
+namespace IDRSNET
+{
+    public partial class Page : IDisposable
+    {
+        /// <summary>   Gets pointer. </summary> 
+        /// <returns>   A pointer. </returns>
+        internal unsafe IntPtr GetPtr()
+        {
+            CheckDisposed();
+            // The pointer does not keep this Page alive. Callers must hold a reference to the Page
+            // until they are done with the pointer.
+            return (IntPtr) m_pPage;
+        }
+        
+        /// <summary>   member pointer to the native object. </summary>
+        private unsafe IDRS.CPage* m_pPage;
+        /// <summary>   if this object is already disposed. </summary>
+        private bool m_bIsDisposed = false;
+
+        ///  <summary> 
+        /// Throws an exception if the object is disposed.
+        ///  </summary>
+        protected void CheckDisposed()
+        {
+            if (m_bIsDisposed)
+            {
+                throw new ObjectDisposedException(string.Empty, String.Format("Cannot access a disposed {0}.", this.GetType().Name));
+            }
+        }
+
+        ///  <summary> 
+        /// Releases manage and free object resources.
+        ///  </summary>
+        ///  
+        /// <param name="disposing">True if called from IDisposable.Dispose otherwise (called from Finalize).</param>
+        ///  
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // Explicit disposal goes through IDRSManagedSafeFinalize. The finalizer path calls
+            // IDRSDispose directly.
+            if(disposing)
+            {
+                this.IDRSManagedSafeFinalize();
+            }
+            else
+            {
+                this.IDRSDispose();
+            }
+        }
+        
+        /// <summary>
+        /// Releases all resources used by this object.
+        /// </summary>  
+        public void Dispose()
+        {
+            Dispose(true);
+            // Once released explicitly, the finalizer is skipped, so no double release happens.
+            GC.SuppressFinalize(this);
+        }
+        
+    }}
