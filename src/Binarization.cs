@@ -19,6 +19,23 @@ public partial class Binarization: IDisposable
     }
     private bool m_bIsDisposed;
 
+    private void ReleaseManagedResources()
+    {
+       ReleaseUnmanagedResources();
+       GC.KeepAlive(this);
+    }
+
+    unsafe private void ReleaseUnmanagedResources()
+    {
+       m_pBinarization = null;
+       m_bIsDisposed = true;
+    }
+
+    ~Binarization()
+    {
+       Dispose(false);
+    }
+
     public void Dispose()
     {
        Dispose(true);

@@ -39,6 +39,23 @@ namespace IDRSNET{
 			}
 		}
 		
+		private void OnDispose()
+		{
+			OnFinalize();
+			GC.KeepAlive(this);
+		}
+
+		private unsafe void OnFinalize()
+		{
+			m_pContextMap = null;
+			m_bIsDisposed = true;
+		}
+
+		~ContextMap()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			Dispose(true);

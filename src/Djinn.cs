@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.Versioning;
-using Microsoft.VisualC;
 
 internal partial class Module1
 {
@@ -133,6 +132,43 @@ internal partial class Module1
         IntPtr value = new IntPtr(*(int*)root);
         GCHandle gcHandle = (GCHandle)value;
         return (IDRSNET.AdvancedPrepro.IDespeckleCB)gcHandle.Target;
+    }
+}
+
+/// <summary>
+/// The slot that keeps an IBinarizationCB reachable from native memory: one GCHandle.
+/// </summary>
+internal struct aj
+{
+    internal IntPtr m_hCallback;
+}
+
+/// <summary>
+/// The slot that keeps an IDespeckleCB reachable from native memory: one GCHandle.
+/// </summary>
+internal struct fr
+{
+    internal IntPtr m_hCallback;
+}
+namespace IDRSNET.AdvancedPrepro
+{
+    /// <summary>
+    /// The native side's binarization callback object; its first 8 bytes are the native
+    /// object's own, and the callback's slot follows.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit)]
+    internal struct CBinarizationCBWrapper
+    {
+        [FieldOffset(8)] internal aj m_Callback;
+    }
+
+    /// <summary>
+    /// The native side's despeckle callback object, laid out like CBinarizationCBWrapper.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit)]
+    internal struct CDespeckleCBWrapper
+    {
+        [FieldOffset(8)] internal fr m_Callback;
     }
 }
 namespace IDRSNET

@@ -77,6 +77,23 @@ namespace IDRSNET
             }
         }
 		
+		private void OnDispose()
+		{
+			OnFinalize();
+			GC.KeepAlive(this);
+		}
+
+		private unsafe void OnFinalize()
+		{
+			m_pExport = null;
+			m_bIsDisposed = true;
+		}
+
+		~Export()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			Dispose(true);

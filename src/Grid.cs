@@ -1,7 +1,5 @@
 using System;
 using System.Security.Permissions;
-using IDRSNET.Common.Attributes;
-using IDRSNET.Common.Exceptions;
 using System.Runtime.InteropServices;
 namespace IDRSNET
 {
@@ -62,6 +60,17 @@ namespace IDRSNET
             }
         }
         
+        private unsafe void IDRSDispose()
+        {
+            m_pGrid = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Grid()
+        {
+            Dispose(false);
+        }
+
         /// <summary>   Releases all resources used by this object. </summary>
         public void Dispose()
         {

@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using IDRSNET.Common.Constants;
-using IDRSNET.Common.Enums;
-using IDRSNET.Common.Exceptions;
 
 namespace IDRSNET
 {
@@ -57,6 +54,23 @@ namespace IDRSNET
             }
         }
         
+        private void IDRSManagedSafeFinalize()
+        {
+            this.IDRSDispose();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void IDRSDispose()
+        {
+            m_pICRContext = null;
+            m_bIsDisposed = true;
+        }
+
+        ~ICRContext()
+        {
+            Dispose(false);
+        }
+
         /// <summary>
         /// Releases all resources used by this object.
         /// </summary>  

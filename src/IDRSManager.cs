@@ -1,6 +1,4 @@
 using System.Security.Permissions;
-using IDRSNET.Common.Constants;
-using IDRSNET.Common.Exceptions;
 
 namespace IDRSNET
 {

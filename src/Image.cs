@@ -16,6 +16,23 @@ public partial class Image : IDisposable
     }
     private bool m_bIsDisposed;
 
+    private void ReleaseManagedResources()
+    {
+       ReleaseUnmanagedResources();
+       GC.KeepAlive(this);
+    }
+
+    unsafe private void ReleaseUnmanagedResources()
+    {
+       m_pImage = null;
+       m_bIsDisposed = true;
+    }
+
+    ~Image()
+    {
+       Dispose(false);
+    }
+
     public void Dispose()
     {
        Dispose(true);

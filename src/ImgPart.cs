@@ -1,5 +1,4 @@
 using System;
-using IDRSNET.Common.Exceptions;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 
@@ -57,6 +56,23 @@ namespace IDRSNET
             }
         }
         
+        private void IDRSManagedSafeFinalize()
+        {
+            this.IDRSDispose();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void IDRSDispose()
+        {
+            m_pImgPart = null;
+            m_bIsDisposed = true;
+        }
+
+        ~ImgPart()
+        {
+            Dispose(false);
+        }
+
         /// <summary>
         /// Releases all resources used by this object.
         /// </summary>  

@@ -43,6 +43,23 @@ namespace IDRSNET
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pImgProcessor = null;
+            m_bIsDisposed = true;
+        }
+
+        ~ImgProcessor()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -1,6 +1,4 @@
 using System;
-using IDRSNET.Common.Enums;
-using IDRSNET.Common.Exceptions;
 using System.Security.Permissions;
 
 namespace IDRSNET {

@@ -15,6 +15,23 @@ public partial class BCodeContext: IDisposable
     }
     private bool m_bIsDisposed;
 
+    ~BCodeContext()
+    {
+       Dispose(false);
+    }
+
+    private void ReleaseManagedResources()
+    {
+       ReleaseUnmanagedResources();
+       GC.KeepAlive(this);
+    }
+
+    unsafe private void ReleaseUnmanagedResources()
+    {
+       m_pBCodeContext = null;
+       m_bIsDisposed = true;
+    }
+
     public void Dispose()
     {
        Dispose(true);
@@ -52,7 +69,7 @@ public partial class BCodeContext: IDisposable
         public const byte Cell = 3;
     }
 
-    public partial class MeaningElt: IDisposable
+    public abstract partial class MeaningElt: IDisposable
     {
 
         unsafe private IDRS.CMeaningElt* m_pMeaningElt;
@@ -72,6 +89,25 @@ public partial class BCodeContext: IDisposable
         {
             ReleaseUnmanagedResources();
             GC.KeepAlive(this);
+        }
+
+        unsafe private void ReleaseUnmanagedResources()
+        {
+            m_pMeaningElt = null;
+            m_bIsDisposed = true;
+        }
+
+        /// <summary>
+        /// One of the MeaningElementTypes values.
+        /// </summary>
+        public abstract int MeaningType
+        {
+            get;
+        }
+
+        ~MeaningElt()
+        {
+            Dispose(false);
         }
 
         unsafe internal IntPtr GetPtr()
@@ -138,6 +174,12 @@ public partial class BCodeContext: IDisposable
 	    {
 		    ReleaseUnmanagedResources();
 		    GC.KeepAlive(this);
+	    }
+
+	    unsafe private void ReleaseUnmanagedResources()
+	    {
+		    m_pMeaningEltTxt = null;
+		    m_bIsDisposed = true;
 	    }
 
         /// <summary>

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using IDRSNET.Common.Attributes;
-using IDRSNET.Common.Enums;
-using IDRSNET.Common.Exceptions;
 using System.Security.Permissions;
 
 namespace IDRSNET
@@ -55,6 +52,12 @@ namespace IDRSNET
             {
                 throw new ObjectDisposedException(string.Empty, String.Format("Cannot access a disposed {0}.", this.GetType().Name));
             }
+        }
+
+        private unsafe void IDRSDispose()
+        {
+            m_pMeaningEltFmtNfo = null;
+            m_bIsDisposed = true;
         }
 
         /// <summary>   Releases manage and free object resources. </summary>

@@ -12,6 +12,23 @@ public partial class OCRContext: IDisposable
     }
     private bool m_bIsDisposed;
 
+    private void ReleaseManagedResources()
+    {
+       ReleaseUnmanagedResources();
+       GC.KeepAlive(this);
+    }
+
+    unsafe private void ReleaseUnmanagedResources()
+    {
+       m_pOCRContext = null;
+       m_bIsDisposed = true;
+    }
+
+    ~OCRContext()
+    {
+       Dispose(false);
+    }
+
     /// <summary>
     /// Runs only the disposing path, then suppresses the finalizer so the finalizer path does not
     /// run as well.

@@ -63,6 +63,23 @@ namespace IDRSNET
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pReader = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Reader()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -45,6 +45,23 @@ namespace IDRSNET
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pStopwatch = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Stopwatch()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -1,8 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using IDRSNET.Common.Attributes;
-using IDRSNET.Common.Enums;
-using IDRSNET.Common.Exceptions;
 using System.Security.Permissions;
 
 namespace IDRSNET
@@ -64,6 +61,17 @@ namespace IDRSNET
             }
         }
         
+        private unsafe void IDRSDispose()
+        {
+            m_pZone = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Zone()
+        {
+            Dispose(false);
+        }
+
         /// <summary>   Releases all resources used by this object. </summary>
         public void Dispose()
         {

@@ -47,6 +47,23 @@ namespace IDRSNET.AdvancedPrepro
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pDarkBordersRemoval = null;
+            m_bIsDisposed = true;
+        }
+
+        ~DarkBordersRemoval()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

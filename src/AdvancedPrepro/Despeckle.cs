@@ -48,6 +48,23 @@ namespace IDRSNET.AdvancedPrepro
         }
 
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pDespeckle = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Despeckle()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

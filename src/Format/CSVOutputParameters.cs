@@ -30,6 +30,18 @@ namespace IDRSNET.Format
 				throw new ObjectDisposedException(String.Empty, String.Format("Cannot access a disposed {0}.", GetType().Name));
 		}
 
+		private void OnDispose()
+		{
+			OnFinalize();
+			GC.KeepAlive(this);
+		}
+
+		private unsafe void OnFinalize()
+		{
+			m_pCSVOutputParameters = null;
+			m_bIsDisposed = true;
+		}
+
 		/// <summary>
 		///  Releases the allocated native resources.
 		/// </summary>

@@ -31,6 +31,17 @@ namespace IDRSNET.Format
                 throw new ObjectDisposedException( String.Empty, String.Format("Cannot access a disposed {0}.", GetType().Name));
         }
 
+        private void ProtectedDispose() {
+            FinalizerDispose();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void FinalizerDispose() {
+            m_pDocXOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         /// <summary>
         /// The disposing flag splits the paths: true means an explicit Dispose call, false means
         /// the finalizer. Each branch calls the base Dispose in a finally block, so the base

@@ -51,6 +51,23 @@ namespace IDRSNET.Format
 			}
 		}
 
+		private void OnDispose()
+		{
+			OnFinalize();
+			GC.KeepAlive(this);
+		}
+
+		private unsafe void OnFinalize()
+		{
+			m_pFormat2 = null;
+			m_bIsDisposed = true;
+		}
+
+		~Format2()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			Dispose(true);

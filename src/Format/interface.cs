@@ -37,6 +37,11 @@ namespace IDRSNET.Format {
         }
         
     
+        private unsafe void __Finalize() {
+            m_pWordProcessorOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         /// <summary>
         /// Every derived wrapper overrides this to return its own typed pointer; it throws
         /// ObjectDisposedException once the wrapper is disposed.
@@ -109,6 +114,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pHTMLOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         /// <summary>
         /// Same order as the parent: this level's cleanup first, then the parent chain in a finally
         /// so an exception here does not skip it.
@@ -217,6 +233,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pOpenDocumentTextOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -281,6 +308,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pPDFOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -318,6 +356,21 @@ namespace IDRSNET.Format {
                     throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
             }
     
+            private void __Dispose() {
+                __Finalize();
+
+                GC.KeepAlive(this);
+            }
+
+            private unsafe void __Finalize() {
+                m_pImageCompressionParameters = null;
+                m_bIsDisposed = true;
+            }
+
+            ~ImageCompressionParameters() {
+                Dispose(false);
+            }
+
             /// <summary>
             /// This class has no base wrapper, so unlike the output parameter classes there is no
             /// base Dispose to chain to.
@@ -361,6 +414,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pRTFOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -397,6 +461,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pSpreadsheetMLOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -442,6 +517,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pTextOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -478,6 +564,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pWordMLOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -525,6 +622,17 @@ namespace IDRSNET.Format {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pXPSOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
         protected override void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 try{
@@ -562,6 +670,21 @@ namespace IDRSNET.Format {
                     throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
             }
     
+            private void __Dispose() {
+                __Finalize();
+
+                GC.KeepAlive(this);
+            }
+
+            private unsafe void __Finalize() {
+                m_pImageCompressionParameters = null;
+                m_bIsDisposed = true;
+            }
+
+            ~ImageCompressionParameters() {
+                Dispose(false);
+            }
+
             protected virtual void Dispose(bool bDisposing) {
                 if  (bDisposing) {
                     __Dispose();
@@ -604,6 +727,21 @@ namespace IDRSNET.AdvancedPrepro {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            System.GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pInterpolation = null;
+            m_bIsDisposed = true;
+        }
+
+        ~Interpolation() {
+            Dispose(false);
+        }
+
         /// <summary>
         /// With bDisposing false this runs on the finalizer thread, where other managed objects may
         /// already be finalized, so only native cleanup is done there.
@@ -638,6 +776,21 @@ namespace IDRSNET.AdvancedPrepro {
                 throw new System.ObjectDisposedException(string.Empty, string.Format("Cannot access a disposed {0}.", GetType().Name));
         }
     
+        private void __Dispose() {
+            __Finalize();
+
+            System.GC.KeepAlive(this);
+        }
+
+        private unsafe void __Finalize() {
+            m_pLineRemoval = null;
+            m_bIsDisposed = true;
+        }
+
+        ~LineRemoval() {
+            Dispose(false);
+        }
+
         protected virtual void Dispose(bool bDisposing) {
             if  (bDisposing) {
                 __Dispose();

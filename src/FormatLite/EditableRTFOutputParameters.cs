@@ -44,6 +44,23 @@ namespace IDRSNET.FormatLite
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pEditableRTFOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
+        ~EditableRTFOutputParameters()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -44,6 +44,23 @@ namespace IDRSNET.FormatLite
 			}
 		}
 
+		private void OnDispose()
+		{
+			OnFinalize();
+			GC.KeepAlive(this);
+		}
+
+		private unsafe void OnFinalize()
+		{
+			m_pFormatLite = null;
+			m_bIsDisposed = true;
+		}
+
+		~FormatLite()
+		{
+			Dispose(false);
+		}
+
 		public void Dispose()
 		{
 			Dispose(true);

@@ -43,6 +43,23 @@ namespace IDRSNET.FormatLite
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pSearchablePDFOutputParameters = null;
+            m_bIsDisposed = true;
+        }
+
+        ~SearchablePDFOutputParameters()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using IDRSNET.Common.Enums;
-using IDRSNET.Common.Exceptions;
 
 namespace IDRSNET.Format.PDF
 {
@@ -54,6 +52,23 @@ namespace IDRSNET.Format.PDF
             }
         }
         
+        private void IDRSManagedSafeFinalize()
+        {
+            this.IDRSDispose();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void IDRSDispose()
+        {
+            m_pCertificationParameters = null;
+            m_bIsDisposed = true;
+        }
+
+        ~CertificationParameters()
+        {
+            Dispose(false);
+        }
+
         /// <summary>
         /// Releases all resources used by this object.
         /// </summary>  

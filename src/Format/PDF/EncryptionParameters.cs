@@ -114,6 +114,23 @@ namespace IDRSNET.Format.PDF
             }
         }
 
+        private void OnDispose()
+        {
+            OnFinalize();
+            GC.KeepAlive(this);
+        }
+
+        private unsafe void OnFinalize()
+        {
+            m_pEncryptionParameters = null;
+            m_bIsDisposed = true;
+        }
+
+        ~EncryptionParameters()
+        {
+            Dispose(false);
+        }
+
         public void Dispose()
         {
             Dispose(true);
