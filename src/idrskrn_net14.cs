@@ -878,9 +878,8 @@ namespace IDRSNET
 
 					// The rectangle is read at a fixed byte offset of 40 into the blob structure,
 					// not through a named field. This offset must be kept in step with the native
-					// IDRS_DOC_BLOB layout. The pointer also goes through an int cast, which holds
-					// a full address only in a 32-bit process.
-					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)(int)((byte*)pStruct + 40));
+					// IDRS_DOC_BLOB layout.
+					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)((byte*)pStruct + 40));
 
 					// The native style flags are integers, and any non-zero value becomes true.
 					_bIsUnderlined = Convert.ToBoolean(pStruct->bIsUnderlined);
@@ -899,9 +898,9 @@ namespace IDRSNET
 
 					// The colours are read at fixed byte offsets of 104 and 107. The three-byte
 					// gap matches one red, green, blue triple. Both offsets depend on the native
-					// IDRS_DOC_BLOB layout, and the int cast on a 32-bit process.
-					_clrForeground = new IDRSColor((IDRS.IDRS_COLOR*)((int)pStruct + 104));
-					_clrBackground= new IDRSColor((IDRS.IDRS_COLOR*)((int)pStruct + 107));
+					// IDRS_DOC_BLOB layout.
+					_clrForeground = new IDRSColor((IDRS.IDRS_COLOR*)((byte*)pStruct + 104));
+					_clrBackground= new IDRSColor((IDRS.IDRS_COLOR*)((byte*)pStruct + 107));
 					
 					_iBaseline = pStruct->iBaseLine;
 
@@ -1419,9 +1418,8 @@ namespace IDRSNET
 					// structures. A count of zero gives an empty collection.
 					_colBlobs = new DocBlobCollection((IDRS.IDRS_DOC_BLOB*)pStruct->iBlobs,pStruct->iBlobCount);
 					// The word rectangle is read at a fixed byte offset of 8 into IDRS_DOC_WORD.
-					// This depends on the native layout and, because of the int cast, on a 32-bit
-					// process.
-					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)(int)((byte*)pStruct + 8));
+					// This depends on the native layout.
+					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)((byte*)pStruct + 8));
 					_colParagraphTabulations = new DocParagraphTabulationCollection(pStruct->iParagraphTabulations,pStruct->iParagraphTabulationCount);
 				}
 				else
@@ -1634,8 +1632,8 @@ namespace IDRSNET
 					// structures.
 					_colWords = new DocWordCollection((IDRS.IDRS_DOC_WORD*)pStruct->iWords,pStruct->iWordCount);
 					// The line rectangle is read at a fixed byte offset of 8 into IDRS_DOC_LINE.
-					// This has the same layout and 32-bit dependence as the word rectangle.
-					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)(int)((byte*)pStruct + 8));
+					// This depends on the native layout, as the word rectangle does.
+					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)((byte*)pStruct + 8));
 					_iBaseline = pStruct->iBaseline;
 				}
 				else
@@ -1847,7 +1845,7 @@ namespace IDRSNET
 					_colLines = new DocLineCollection((IDRS.IDRS_DOC_LINE*)pStruct->iLines,pStruct->iLinesCount);
 					// The paragraph rectangle is read at a fixed byte offset of 8 into
 					// IDRS_DOC_PARAGRAPH. This depends on the native layout.
-					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)(int)((byte*)pStruct + 8));
+					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)((byte*)pStruct + 8));
 					// A null style pointer still yields a DocParagraphStyle, filled with zeros and
 					// empty members by that constructor.
 					_pParagraphStyle = new DocParagraphStyle((IDRS.IDRS_DOC_PARAGRAPH_STYLE*)pStruct->iParagraphStyle);
@@ -2059,7 +2057,7 @@ namespace IDRSNET
 					_colLines = new DocLineCollection((IDRS.IDRS_DOC_LINE*)pStruct->iLines,pStruct->iLinesCount);
 					// The cell rectangle is read at a fixed byte offset of 8 into IDRS_DOC_CELL.
 					// This depends on the native layout.
-					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)(int)((byte*)pStruct + 8));
+					_rcCoordinates = new IDRSRect((IDRS.IDRS_RECT*)((byte*)pStruct + 8));
 					// A null style pointer still yields a DocCellStyle with default values.
 					_pCellStyle = new DocCellStyle((IDRS.IDRS_DOC_CELL_STYLE*)pStruct->iCellStyle);
 					// The cell position is given as a first column and row plus spans. For
