@@ -17,20 +17,20 @@ internal partial class Module1
         // memory. Each Create must be paired with exactly one Free, or the callback object is
         // never collected.
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(callback);
-        *(int*)root = (int)intPtr.ToPointer();
+        *(IntPtr*)root = intPtr;
         return root;
     }
 
     [SpecialName]
     internal unsafe static aj* CopyBinarizationHandle(aj* target, aj* source)
     {
-        // Reads the handle back from the same 32-bit slot that the Create call wrote.
-        IntPtr value = new IntPtr(*(int*)source);
+        // Reads the whole handle back from the same pointer-sized slot that the Create call wrote.
+        IntPtr value = *(IntPtr*)source;
         GCHandle gcHandle = (GCHandle)value;
         // Allocates a second, independent handle to the same callback rather than sharing the
         // source handle, so source and target can each be freed once without double-freeing.
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(gcHandle.Target);
-        *(int*)target = (int)intPtr.ToPointer();
+        *(IntPtr*)target = intPtr;
         return target;
     }
 
@@ -39,12 +39,12 @@ internal partial class Module1
     {
         // Source must hold a live handle; freeing a zero or already freed slot makes the GCHandle
         // cast or Free throw.
-        IntPtr value = new IntPtr(*(int*)root);
+        IntPtr value = *(IntPtr*)root;
         GCHandle gcHandle = (GCHandle)value;
         // Zeroes the slot after freeing so a stale handle value is not left behind in native
         // memory.
         gcHandle.Free();
-        *(int*)root = 0;
+        *(IntPtr*)root = IntPtr.Zero;
     }
 
     internal unsafe static int InvokeRemovePixel(IDRSNET.AdvancedPrepro.CBinarizationCBWrapper* wrapper, byte ucRed, byte ucGreen, byte ucBlue)
@@ -68,7 +68,7 @@ internal partial class Module1
     {
         // Precondition: the slot holds a handle made by CreateBinarizationHandle or
         // CopyBinarizationHandle and not yet freed.
-        IntPtr value = new IntPtr(*(int*)root);
+        IntPtr value = *(IntPtr*)root;
         GCHandle gcHandle = (GCHandle)value;
         // The cast throws InvalidCastException if the handle holds anything other than an
         // IBinarizationCB.
@@ -80,31 +80,31 @@ internal partial class Module1
         // Same ownership rule as the binarization handle: one Free per Create or Copy, or the
         // despeckle callback stays rooted.
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(callback);
-        *(int*)root = (int)intPtr.ToPointer();
+        *(IntPtr*)root = intPtr;
         return root;
     }
 
     [SpecialName]
     internal unsafe static fr* CopyDespeckleHandle(fr* target, fr* source)
     {
-        IntPtr value = new IntPtr(*(int*)source);
+        IntPtr value = *(IntPtr*)source;
         GCHandle gcHandle = (GCHandle)value;
         // A new handle to the same target, so both copies own their own handle and each frees it
         // once.
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(gcHandle.Target);
-        *(int*)target = (int)intPtr.ToPointer();
+        *(IntPtr*)target = intPtr;
         return target;
     }
 
     [DebuggerStepThrough]
     internal unsafe static void FreeDespeckleHandle(fr* root)
     {
-        IntPtr value = new IntPtr(*(int*)root);
+        IntPtr value = *(IntPtr*)root;
         GCHandle gcHandle = (GCHandle)value;
         // Throws if the slot was already freed, because the cast of a zero value yields an invalid
         // handle.
         gcHandle.Free();
-        *(int*)root = 0;
+        *(IntPtr*)root = IntPtr.Zero;
     }
 
     internal unsafe static int InvokeRemoveBlobTest(IDRSNET.AdvancedPrepro.CDespeckleCBWrapper* wrapper, uint uiBlobHeight, uint uiBlobWidth, uint uiBlobPixelsCount)
@@ -129,7 +129,7 @@ internal partial class Module1
     {
         // Precondition: the slot holds a live handle made by CreateDespeckleHandle or
         // CopyDespeckleHandle.
-        IntPtr value = new IntPtr(*(int*)root);
+        IntPtr value = *(IntPtr*)root;
         GCHandle gcHandle = (GCHandle)value;
         return (IDRSNET.AdvancedPrepro.IDespeckleCB)gcHandle.Target;
     }
