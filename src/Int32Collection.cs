@@ -21,6 +21,10 @@ namespace IDRSNET
         [System.Runtime.CompilerServices.IndexerName("Items")]
         public int this[int index]
         {
+            get
+            {
+                return ((int)(List[index]));
+            }
             set
             {
                 List[index] = value;

@@ -301,6 +301,7 @@ namespace IDRSNET.Tests
 
             Int32Collection levels = new Int32Collection(pLevels, 2);
             Assert.Equal(new[] { unchecked((int)3000000000u), 5 }, levels.Cast<int>());
+            Assert.Equal(5, levels[1]);
             Assert.Equal(new[] { 3000000000u, 5u }, levels.ToUInt32Array());
         }
     }
