@@ -11,7 +11,7 @@ using System.Runtime.Versioning;
 
 internal partial class Module1
 {
-    internal unsafe static aj* CreateBinarizationHandle(aj* root, IDRSNET.AdvancedPrepro.IBinarizationCB callback)
+    internal unsafe static BinarizationCallbackHandle* CreateBinarizationHandle(BinarizationCallbackHandle* root, IDRSNET.AdvancedPrepro.IBinarizationCB callback)
     {
         // Pins nothing; the GCHandle only keeps the callback alive and reachable from native
         // memory. Each Create must be paired with exactly one Free, or the callback object is
@@ -22,7 +22,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal unsafe static aj* CopyBinarizationHandle(aj* target, aj* source)
+    internal unsafe static BinarizationCallbackHandle* CopyBinarizationHandle(BinarizationCallbackHandle* target, BinarizationCallbackHandle* source)
     {
         // Reads the whole handle back from the same pointer-sized slot that the Create call wrote.
         IntPtr value = *(IntPtr*)source;
@@ -35,7 +35,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeBinarizationHandle(aj* root)
+    internal unsafe static void FreeBinarizationHandle(BinarizationCallbackHandle* root)
     {
         // Source must hold a live handle; freeing a zero or already freed slot makes the GCHandle
         // cast or Free throw.
@@ -52,7 +52,7 @@ internal partial class Module1
         int result;
         // The callback handle sits 8 bytes into the wrapper, matching the offset the native
         // wrapper layout uses; changing the wrapper fields moves this offset.
-        if (Module1.GetBinarizationCallback((aj*)((IntPtr)wrapper + 8)).RemovePixel(ucRed, ucGreen, ucBlue))
+        if (Module1.GetBinarizationCallback((BinarizationCallbackHandle*)((IntPtr)wrapper + 8)).RemovePixel(ucRed, ucGreen, ucBlue))
         {
             // Maps the managed bool to the 1/0 integer the native side expects.
             result = 1;
@@ -64,7 +64,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static IDRSNET.AdvancedPrepro.IBinarizationCB GetBinarizationCallback(aj* root)
+    internal unsafe static IDRSNET.AdvancedPrepro.IBinarizationCB GetBinarizationCallback(BinarizationCallbackHandle* root)
     {
         // Precondition: the slot holds a handle made by CreateBinarizationHandle or
         // CopyBinarizationHandle and not yet freed.
@@ -75,7 +75,7 @@ internal partial class Module1
         return (IDRSNET.AdvancedPrepro.IBinarizationCB)gcHandle.Target;
     }
 
-    internal unsafe static fr* CreateDespeckleHandle(fr* root, IDRSNET.AdvancedPrepro.IDespeckleCB callback)
+    internal unsafe static DespeckleCallbackHandle* CreateDespeckleHandle(DespeckleCallbackHandle* root, IDRSNET.AdvancedPrepro.IDespeckleCB callback)
     {
         // Same ownership rule as the binarization handle: one Free per Create or Copy, or the
         // despeckle callback stays rooted.
@@ -85,7 +85,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal unsafe static fr* CopyDespeckleHandle(fr* target, fr* source)
+    internal unsafe static DespeckleCallbackHandle* CopyDespeckleHandle(DespeckleCallbackHandle* target, DespeckleCallbackHandle* source)
     {
         IntPtr value = *(IntPtr*)source;
         GCHandle gcHandle = (GCHandle)value;
@@ -97,7 +97,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeDespeckleHandle(fr* root)
+    internal unsafe static void FreeDespeckleHandle(DespeckleCallbackHandle* root)
     {
         IntPtr value = *(IntPtr*)root;
         GCHandle gcHandle = (GCHandle)value;
@@ -113,7 +113,7 @@ internal partial class Module1
         // The native unsigned sizes are passed as int; a value above int.MaxValue would arrive
         // negative in the callback. The wrapper keeps the handle at the same 8-byte offset as the
         // binarization wrapper.
-        if (Module1.GetDespeckleCallback((fr*)((IntPtr)wrapper + 8)).RemoveBlobTest((int)uiBlobHeight, (int)uiBlobWidth, (int)uiBlobPixelsCount))
+        if (Module1.GetDespeckleCallback((DespeckleCallbackHandle*)((IntPtr)wrapper + 8)).RemoveBlobTest((int)uiBlobHeight, (int)uiBlobWidth, (int)uiBlobPixelsCount))
         {
             // The native side reads 1 as "remove this blob" and 0 as "keep it".
             result = 1;
@@ -125,7 +125,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static IDRSNET.AdvancedPrepro.IDespeckleCB GetDespeckleCallback(fr* root)
+    internal unsafe static IDRSNET.AdvancedPrepro.IDespeckleCB GetDespeckleCallback(DespeckleCallbackHandle* root)
     {
         // Precondition: the slot holds a live handle made by CreateDespeckleHandle or
         // CopyDespeckleHandle.
@@ -138,7 +138,7 @@ internal partial class Module1
 /// <summary>
 /// The slot that keeps an IBinarizationCB reachable from native memory: one GCHandle.
 /// </summary>
-internal struct aj
+internal struct BinarizationCallbackHandle
 {
     internal IntPtr m_hCallback;
 }
@@ -146,7 +146,7 @@ internal struct aj
 /// <summary>
 /// The slot that keeps an IDespeckleCB reachable from native memory: one GCHandle.
 /// </summary>
-internal struct fr
+internal struct DespeckleCallbackHandle
 {
     internal IntPtr m_hCallback;
 }
@@ -159,7 +159,7 @@ namespace IDRSNET.AdvancedPrepro
     [StructLayout(LayoutKind.Explicit)]
     internal struct CBinarizationCBWrapper
     {
-        [FieldOffset(8)] internal aj m_Callback;
+        [FieldOffset(8)] internal BinarizationCallbackHandle m_Callback;
     }
 
     /// <summary>
@@ -168,7 +168,7 @@ namespace IDRSNET.AdvancedPrepro
     [StructLayout(LayoutKind.Explicit)]
     internal struct CDespeckleCBWrapper
     {
-        [FieldOffset(8)] internal fr m_Callback;
+        [FieldOffset(8)] internal DespeckleCallbackHandle m_Callback;
     }
 }
 namespace IDRSNET
