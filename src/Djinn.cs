@@ -1,13 +1,5 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.Diagnostics.CodeAnalysis;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Xml;
-using System.Runtime.ConstrainedExecution;
-using System.Runtime.Versioning;
 
 internal partial class Module1
 {
@@ -16,35 +8,29 @@ internal partial class Module1
         // Pins nothing; the GCHandle only keeps the callback alive and reachable from native
         // memory. Each Create must be paired with exactly one Free, or the callback object is
         // never collected.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(callback);
-        *(IntPtr*)root = intPtr;
+        root->m_hCallback = (IntPtr)GCHandle.Alloc(callback);
         return root;
     }
 
-    [SpecialName]
     internal unsafe static BinarizationCallbackHandle* CopyBinarizationHandle(BinarizationCallbackHandle* target, BinarizationCallbackHandle* source)
     {
         // Reads the whole handle back from the same pointer-sized slot that the Create call wrote.
-        IntPtr value = *(IntPtr*)source;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)source->m_hCallback;
         // Allocates a second, independent handle to the same callback rather than sharing the
         // source handle, so source and target can each be freed once without double-freeing.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(gcHandle.Target);
-        *(IntPtr*)target = intPtr;
+        target->m_hCallback = (IntPtr)GCHandle.Alloc(gcHandle.Target);
         return target;
     }
 
-    [DebuggerStepThrough]
     internal unsafe static void FreeBinarizationHandle(BinarizationCallbackHandle* root)
     {
         // Source must hold a live handle; freeing a zero or already freed slot makes the GCHandle
         // cast or Free throw.
-        IntPtr value = *(IntPtr*)root;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)root->m_hCallback;
         // Zeroes the slot after freeing so a stale handle value is not left behind in native
         // memory.
         gcHandle.Free();
-        *(IntPtr*)root = IntPtr.Zero;
+        root->m_hCallback = IntPtr.Zero;
     }
 
     internal unsafe static int InvokeRemovePixel(IDRSNET.AdvancedPrepro.CBinarizationCBWrapper* wrapper, byte ucRed, byte ucGreen, byte ucBlue)
@@ -52,7 +38,7 @@ internal partial class Module1
         int result;
         // The callback handle sits 8 bytes into the wrapper, matching the offset the native
         // wrapper layout uses; changing the wrapper fields moves this offset.
-        if (Module1.GetBinarizationCallback((BinarizationCallbackHandle*)((IntPtr)wrapper + 8)).RemovePixel(ucRed, ucGreen, ucBlue))
+        if (Module1.GetBinarizationCallback(&wrapper->m_Callback).RemovePixel(ucRed, ucGreen, ucBlue))
         {
             // Maps the managed bool to the 1/0 integer the native side expects.
             result = 1;
@@ -68,8 +54,7 @@ internal partial class Module1
     {
         // Precondition: the slot holds a handle made by CreateBinarizationHandle or
         // CopyBinarizationHandle and not yet freed.
-        IntPtr value = *(IntPtr*)root;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)root->m_hCallback;
         // The cast throws InvalidCastException if the handle holds anything other than an
         // IBinarizationCB.
         return (IDRSNET.AdvancedPrepro.IBinarizationCB)gcHandle.Target;
@@ -79,32 +64,26 @@ internal partial class Module1
     {
         // Same ownership rule as the binarization handle: one Free per Create or Copy, or the
         // despeckle callback stays rooted.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(callback);
-        *(IntPtr*)root = intPtr;
+        root->m_hCallback = (IntPtr)GCHandle.Alloc(callback);
         return root;
     }
 
-    [SpecialName]
     internal unsafe static DespeckleCallbackHandle* CopyDespeckleHandle(DespeckleCallbackHandle* target, DespeckleCallbackHandle* source)
     {
-        IntPtr value = *(IntPtr*)source;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)source->m_hCallback;
         // A new handle to the same target, so both copies own their own handle and each frees it
         // once.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(gcHandle.Target);
-        *(IntPtr*)target = intPtr;
+        target->m_hCallback = (IntPtr)GCHandle.Alloc(gcHandle.Target);
         return target;
     }
 
-    [DebuggerStepThrough]
     internal unsafe static void FreeDespeckleHandle(DespeckleCallbackHandle* root)
     {
-        IntPtr value = *(IntPtr*)root;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)root->m_hCallback;
         // Throws if the slot was already freed, because the cast of a zero value yields an invalid
         // handle.
         gcHandle.Free();
-        *(IntPtr*)root = IntPtr.Zero;
+        root->m_hCallback = IntPtr.Zero;
     }
 
     internal unsafe static int InvokeRemoveBlobTest(IDRSNET.AdvancedPrepro.CDespeckleCBWrapper* wrapper, uint uiBlobHeight, uint uiBlobWidth, uint uiBlobPixelsCount)
@@ -113,7 +92,7 @@ internal partial class Module1
         // The native unsigned sizes are passed as int; a value above int.MaxValue would arrive
         // negative in the callback. The wrapper keeps the handle at the same 8-byte offset as the
         // binarization wrapper.
-        if (Module1.GetDespeckleCallback((DespeckleCallbackHandle*)((IntPtr)wrapper + 8)).RemoveBlobTest((int)uiBlobHeight, (int)uiBlobWidth, (int)uiBlobPixelsCount))
+        if (Module1.GetDespeckleCallback(&wrapper->m_Callback).RemoveBlobTest((int)uiBlobHeight, (int)uiBlobWidth, (int)uiBlobPixelsCount))
         {
             // The native side reads 1 as "remove this blob" and 0 as "keep it".
             result = 1;
@@ -129,8 +108,7 @@ internal partial class Module1
     {
         // Precondition: the slot holds a live handle made by CreateDespeckleHandle or
         // CopyDespeckleHandle.
-        IntPtr value = *(IntPtr*)root;
-        GCHandle gcHandle = (GCHandle)value;
+        GCHandle gcHandle = (GCHandle)root->m_hCallback;
         return (IDRSNET.AdvancedPrepro.IDespeckleCB)gcHandle.Target;
     }
 }
