@@ -31,9 +31,7 @@ namespace IDRSNET
             get 
             {
                 CheckDisposed();
-                // 2 is this subclass's fixed meaning code, next to 1 for MeaningEltFmtNfo and 3
-                // for MeaningEltCell. It is still checked against disposal, for consistency.
-                return 2;
+                return MeaningElementTypes.BarCode;
             }
         }
         /// <summary>   Gets pointer. </summary>

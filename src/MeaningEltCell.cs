@@ -31,9 +31,7 @@ namespace IDRSNET
             get 
             {
                 CheckDisposed();
-                // 3 is this subclass's fixed meaning code, next to 1 for MeaningEltFmtNfo and 2
-                // for MeaningEltBCode. It is still checked against disposal.
-                return 3;
+                return MeaningElementTypes.Cell;
             }
         }
         

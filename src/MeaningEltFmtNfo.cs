@@ -30,9 +30,7 @@ namespace IDRSNET
             get 
             {
                 CheckDisposed();
-                // 1 is this subclass's fixed meaning code, next to 2 for MeaningEltBCode and 3 for
-                // MeaningEltCell.
-                return 1;
+                return MeaningElementTypes.FormatInfo;
             }
         }
         /// <summary>   Gets pointer. </summary>
